@@ -17,6 +17,7 @@ public class Cube : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
+		transform.Rotate(0, rotationSpeed * Time.deltaTime, 0);
 	}
 	
 }
