@@ -38,6 +38,12 @@ public class Host
 		return obj;
 	}
 
+	void SendToAll(string message)
+	{
+		foreach (GameObject obj in objects)
+			obj.SendMessage(message);
+	}
+
 	void Load(int index)
 	{
 		Application.levelToLoad = 0;
@@ -60,8 +66,7 @@ public class Host
 		}
 		else if (level == 2)
 			Add("Letters").AddComponent<EndLetters>();
-		foreach (GameObject obj in objects)
-			obj.SendMessage("Start");
+		SendToAll("Start");
 		output.WriteLine("level " + level + " loaded");
 	}
 
@@ -78,15 +83,12 @@ public class Host
 		else
 			output.WriteLine("commands: walk NAME, click X Y, type TEXT");
 
-		foreach (GameObject obj in objects)
-			obj.SendMessage("Update");
-		foreach (GameObject obj in objects)
-			obj.SendMessage("OnGUI");
+		SendToAll("Update");
+		SendToAll("OnGUI");
 		GUI.click = null;
 		GUI.typed = null;
 		GUI.drawn.Clear();
-		foreach (GameObject obj in objects)
-			obj.SendMessage("OnGUI");
+		SendToAll("OnGUI");
 		foreach (string control in GUI.drawn)
 			output.WriteLine(control);
 		if (level == 1)
