@@ -148,7 +148,6 @@ namespace UnityEngine
 			Draw("Button", rect, text);
 			if (click == null || click[0] < rect.x || click[0] >= rect.x + rect.width || click[1] < rect.y || click[1] >= rect.y + rect.height)
 				return false;
-			click = null;
 			return true;
 		}
 
@@ -156,7 +155,6 @@ namespace UnityEngine
 		{
 			if (typed != null)
 				text = typed;
-			typed = null;
 			if (text.Length > maxLength)
 				text = text.Substring(0, maxLength);
 			Draw("TextField", rect, text);
